@@ -1,0 +1,141 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using ZenriVel.Sequence.MotionEffects;
+
+namespace ZenriVel.MotionEffectUI
+{
+    public static class Utils
+    {
+        /// <summary>
+        /// Builds one editor per effect parameter in a two-column table. The first column is
+        /// auto-sized and the second takes the rest of the width. The count returned is the number
+        /// of parameters given, not the number of editors built.
+        /// </summary>
+        public static (TableLayoutPanel panel, int count) CreateUI(EffectBase effect, Padding margin, Padding padding)
+        {
+            var panel = new TableLayoutPanel
+            {
+                AutoScroll = true,
+                Margin = margin,
+                Padding = padding,
+                GrowStyle = TableLayoutPanelGrowStyle.AddRows,
+                AutoSize = true,
+                ColumnCount = 2
+            };
+            panel.SuspendLayout();
+            panel.ColumnStyles.Add(new ColumnStyle());
+            panel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f));
+
+            var parms = effect.GetParmsUI();
+            var list = new List<ParmBase>();
+            // The order of the tests matters: a parameter that matches more than one type gets the
+            // first matching editor. A parameter that matches none gets no editor, but it is still
+            // counted.
+            foreach ( var p in parms )
+            {
+#pragma warning disable IDE0038
+                if ( p is ParmBool )
+                {
+                    list.Add(new ParmBoolUI(panel, (ParmBool)p));
+                    continue;
+                }
+
+                if ( p is ParmDecimal )
+                {
+                    list.Add(new ParmDecimalUI(panel, (ParmDecimal)p));
+                    continue;
+                }
+
+                if ( p is IParmEnum )
+                {
+                    list.Add(new ParmEnumUI(panel, (IParmEnum)p));
+                    continue;
+                }
+
+                if ( p is ParmFontName )
+                {
+                    list.Add(new ParmFontNameUI(panel, (ParmFontName)p));
+                    continue;
+                }
+
+                if ( p is ParmHtmlText )
+                {
+                    list.Add(new ParmHtmlTextUI(panel, (ParmHtmlText)p));
+                    continue;
+                }
+
+                if ( p is ParmMovieFile )
+                {
+                    list.Add(new ParmMovieFileUI(panel, (ParmMovieFile)p));
+                    continue;
+                }
+
+                if ( p is ParmPictureFile )
+                {
+                    list.Add(new ParmPictureFileUI(panel, (ParmPictureFile)p));
+                    continue;
+                }
+
+                if ( p is ParmRange )
+                {
+                    list.Add(new ParmRangeUI(panel, (ParmRange)p));
+                    continue;
+                }
+
+                if ( p is ParmSides )
+                {
+                    list.Add(new ParmSidesUI(panel, (ParmSides)p));
+                    continue;
+                }
+
+                if ( p is ParmStartStop )
+                {
+                    list.Add(new ParmStartStopUI(panel, (ParmStartStop)p));
+                    continue;
+                }
+
+                if ( p is ParmStringArray )
+                {
+                    list.Add(new ParmStringArrayUI(panel, (ParmStringArray)p));
+                    continue;
+                }
+
+                if ( p is ParmMorphPoints )
+                {
+                    list.Add(new ParmMorphPointsUI(panel, (ParmMorphPoints)p));
+                    continue;
+                }
+#pragma warning restore IDE0038
+            }
+
+            // The editors are kept in Tag so that DisposePanel can find and dispose them later.
+            panel.Tag = list.ToArray();
+            // This runs only after every editor exists and has been stored.
+            effect.OnUICreated();
+
+            return (panel, parms.Length);
+        }
+
+        /// <summary>
+        /// Only editors that implement IDisposable are disposed. Tag is cleared before the panel is
+        /// disposed, so the editors are not reached through the panel afterwards.
+        /// </summary>
+        public static void DisposePanel(Control panel)
+        {
+            if ( panel.Tag is IEnumerable<ParmBase> parms )
+            {
+                foreach ( var parm in parms )
+                {
+                    if ( parm is IDisposable disposable )
+                    {
+                        disposable.Dispose();
+                    }
+                }
+            }
+
+            panel.Tag = null;
+            panel.Dispose();
+        }
+    }
+}
