@@ -36,7 +36,7 @@ namespace ZenriVel.MotionEffectUI
         /// </summary>
         public void UpdateFromParm( MorphPoints morphPoints )
         {
-            selectionPointControl.ReloadFromParameter(morphPoints);
+            selectionPointControl.SetMorphPoints(morphPoints);
             UpdateSpinners(morphPoints);
         }
 
@@ -78,7 +78,7 @@ namespace ZenriVel.MotionEffectUI
 
             // Reached only through user edits. Rebuilds all four points from the spinners,
             // truncating each decimal to int.
-            selectionPointControl.ReloadFromParameter(MorphPoints);
+            selectionPointControl.SetMorphPoints(MorphPoints);
 
             UpdateParm?.Invoke(this, EventArgs.Empty);
         }
@@ -119,7 +119,7 @@ namespace ZenriVel.MotionEffectUI
         /// </summary>
         private void UpdatePoints(MorphPoints morphPoints)
         {
-            selectionPointControl.ReloadFromParameter(morphPoints);
+            selectionPointControl.SetMorphPoints(morphPoints);
             UpdateSpinners(morphPoints);
             UpdateParm?.Invoke(this, EventArgs.Empty);
         }
@@ -224,7 +224,7 @@ namespace ZenriVel.MotionEffectUI
 
         private IContainer components = null!;
         private FlowLayoutPanel flowLayoutPanel1 = null!;
-        private SelectionPointControl selectionPointControl = null!;
+        private MorphPointsUI selectionPointControl = null!;
         private TableLayoutPanel tableLayoutPanel1 = null!;
         private GroupBox groupBoxLine1 = null!;
         private TableLayoutPanel tableLayoutPanelLine1 = null!;
@@ -259,7 +259,7 @@ namespace ZenriVel.MotionEffectUI
         {
             components = new Container();
             flowLayoutPanel1 = new FlowLayoutPanel();
-            selectionPointControl = new SelectionPointControl();
+            selectionPointControl = new MorphPointsUI();
             contextMenuStrip1 = new ContextMenuStrip(components);
             leftToolStripMenuItem = new ToolStripMenuItem();
             rightToolStripMenuItem = new ToolStripMenuItem();
@@ -330,7 +330,7 @@ namespace ZenriVel.MotionEffectUI
             selectionPointControl.Size = new Size(150, 150);
             selectionPointControl.Line2Color = Color.LimeGreen;
             selectionPointControl.TabIndex = 0;
-            selectionPointControl.UpdateData += SelectionPointControl_UpdateData;
+            selectionPointControl.MorphPointsChanged += SelectionPointControl_UpdateData;
             // 
             // contextMenuStrip1
             // 

@@ -238,7 +238,7 @@ namespace ZenriVel.MotionEffectUI {
             graphics.FillRectangle(Brushes.WhiteSmoke, bounds);
             graphics.DrawString(text, font, Brushes.Black, left, top);
             using Pen pen = new Pen(color);
-            graphics.DrawRectangle(pen, bounds);
+            graphics.DrawRectangle(pen, bounds.X, bounds.Y, bounds.Width, bounds.Height);
             return bounds;
         }
 

@@ -139,9 +139,9 @@ public class StartStopSlider : UserControl
         string text = _mode switch
         {
             IntRangeMode.Static => start.ToString(System.Globalization.CultureInfo.InvariantCulture),
-            IntRangeMode.Saw => start + "" + end + "" + start,
-            IntRangeMode.Sine => start + "" + end + "" + start,
-            _ => start + "" + end,
+            IntRangeMode.Saw => start + "→" + end + "→" + start,
+            IntRangeMode.Sine => start + "→" + end + "→" + start,
+            _ => start + "→" + end,
         };
 
         return text;
