@@ -91,9 +91,9 @@ namespace ZenriVel.MotionEffectUI
 
 		private void _parm_ValueChanged(object sender, EventArgs e)
 		{
-			// Setting the control's sides here may raise SideChanged, which writes the same values
-			// back to the parameter.
-			SetValues();
+			// UpdateControl raises no SideChanged, so a box loaded first does not write the other
+			// boxes' old state back to the parameter.
+			_sideControl.UpdateControl(_parm);
 		}
 	}
 }

@@ -1,0 +1,62 @@
+using ZenriVel.Sequence.MotionEffects;
+
+namespace ZenriVel.MotionEffectUI.Tests;
+
+public class FileEditorTests {
+    private sealed class CountingPictureFile : ParmPictureFile {
+        public CountingPictureFile() : base("Picture", "") {
+        }
+
+        public int Releases { get; private set; }
+
+        public override void ReleaseResources() {
+            Releases++;
+        }
+    }
+
+    [Fact]
+    public void MovieFileStoresOnlyAFileThatFrameGrabberAccepts() {
+        var movie = Path.GetTempFileName();
+        var notMovie = Path.GetTempFileName();
+        File.WriteAllText(movie, "RIFF\0\0\0\0AVI LIST");
+        File.WriteAllText(notMovie, "plain text, not a movie");
+        var parm = new ParmMovieFile("Movie", "");
+        var panel = Helpers.CreatePanel(parm);
+        var button = panel.One<Button>();
+
+        Helpers.AnswerDialogs(button.PerformClick, Helpers.ChooseFile(movie));
+        Assert.Equal(movie, parm.Value);
+        Assert.Equal(movie, panel.One<TextBox>().Text);
+
+        string? error = null;
+        Helpers.AnswerDialogs(button.PerformClick, Helpers.ChooseFile(notMovie), box => {
+            error = box.Text;
+            box.Close();
+        });
+        Assert.Equal("Error", error);
+        Assert.Equal(movie, parm.Value);
+    }
+
+    [Fact]
+    public void PictureFileStoresChosenFileOrEmbeddedPictureAndReleasesOnDispose() {
+        var picture = Path.GetTempFileName();
+        var parm = new CountingPictureFile();
+        var panel = Helpers.CreatePanel(parm);
+        var buttons = panel.All<Button>().ToDictionary(button => button.Text);
+
+        Helpers.AnswerDialogs(buttons["Select Picture File..."].PerformClick, Helpers.ChooseFile(picture));
+        Assert.Equal(picture, parm.Value);
+
+        Helpers.AnswerDialogs(buttons["Select Embedded Picture..."].PerformClick, form => {
+            var list = form.One<ListBox>();
+            Assert.Equal(new object[] { "Placeholder1.png", "Placeholder2.png" }, list.Items.Cast<object>().OrderBy(name => name));
+            list.SelectedItem = "Placeholder2.png";
+            form.All<Button>().Single(button => button.Text == "OK").PerformClick();
+        });
+        Assert.Equal("Placeholder2.png", parm.Value);
+        Assert.Equal("Placeholder2.png", panel.One<TextBox>().Text);
+
+        Utils.DisposePanel(panel);
+        Assert.Equal(1, parm.Releases);
+    }
+}
