@@ -90,7 +90,7 @@ public static class Helpers {
     /// <summary>
     /// Paints control into a bitmap, as the window system would; the caller disposes it.
     /// </summary>
-    public static Bitmap Paint(this Control control) {
+    public static Bitmap PaintToBitmap(this Control control) {
         var bitmap = new Bitmap(control.Width, control.Height);
         using var graphics = Graphics.FromImage(bitmap);
         control.Raise("OnPaint", new PaintEventArgs(graphics, control.ClientRectangle));
