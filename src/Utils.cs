@@ -108,6 +108,7 @@ namespace ZenriVel.MotionEffectUI
                 }
 #pragma warning restore IDE0038
             }
+            panel.ResumeLayout();
 
             // The editors are kept in Tag so that DisposePanel can find and dispose them later.
             panel.Tag = list.ToArray();
@@ -123,6 +124,8 @@ namespace ZenriVel.MotionEffectUI
         /// </summary>
         public static void DisposePanel(Control panel)
         {
+            // Mono's table layout throws when it lays out again while the rows are taken away.
+            panel.SuspendLayout();
             if ( panel.Tag is IEnumerable<ParmBase> parms )
             {
                 foreach ( var parm in parms )

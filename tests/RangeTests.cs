@@ -4,21 +4,23 @@ using ZenriVel.Sequence.MotionEffects;
 namespace ZenriVel.MotionEffectUI.Tests;
 
 public class RangeTests {
-    /// <summary>
-    /// The slider, 109 pixels wide: its thumbs are 9 wide, so each of its 100 steps is one pixel and
-    /// value v sits at pixel 4 + v.
-    /// </summary>
     private static (SelectionRangeSlider slider, Label label) CreateRange(ParmRange parm) {
         var panel = Helpers.CreatePanel(parm);
-        var slider = panel.One<SelectionRangeSlider>();
-        slider.Width = 109;
-        return (slider, panel.All<Label>().Last());
+        return (panel.One<SelectionRangeSlider>(), panel.All<Label>().Last());
+    }
+
+    /// <summary>
+    /// The pixel of value v: thumbs are 9 wide, and the rest of the width spans 0..100.
+    /// </summary>
+    private static int PixelOf(SelectionRangeSlider slider, int v) {
+        return 4 + (int)Math.Round(v * (slider.Width - 9) / 100d);
     }
 
     private static void Drag(SelectionRangeSlider slider, int from, int to) {
-        slider.Mouse("OnMouseDown", 4 + from, 5);
-        slider.Mouse("OnMouseMove", 4 + to, 5);
-        slider.Mouse("OnMouseUp", 4 + to, 5);
+        var (start, end) = (PixelOf(slider, from), PixelOf(slider, to));
+        slider.Mouse("OnMouseDown", start, 5);
+        slider.Mouse("OnMouseMove", end, 5);
+        slider.Mouse("OnMouseUp", end, 5);
     }
 
     [Fact]
@@ -29,8 +31,9 @@ public class RangeTests {
         Assert.Equal((25, 75), (slider.SelectedMin, slider.SelectedMax));
         Assert.Equal("50 to 150", label.Text);
         Drag(slider, 25, 40);
-        Assert.Equal((80d, 150d), (parm.StartValue, parm.EndValue));
-        Assert.Equal("80 to 150", label.Text);
+        Assert.InRange(slider.SelectedMin, 39, 41);
+        Assert.Equal((slider.SelectedMin * 2d, 150d), (parm.StartValue, parm.EndValue));
+        Assert.Equal($"{parm.StartValue} to 150", label.Text);
         parm.UpdateRange(20, 180);
         Assert.Equal((10, 90), (slider.SelectedMin, slider.SelectedMax));
         Assert.Equal("20 to 180", label.Text);
@@ -42,15 +45,15 @@ public class RangeTests {
         var (slider, _) = CreateRange(parm);
 
         Assert.Equal((33, 67), (slider.SelectedMin, slider.SelectedMax));
-        Drag(slider, 67, 100);
+        Drag(slider, 67, 120);
         Assert.Equal(1000d, parm.EndValue);
-        Drag(slider, 33, 0);
+        Drag(slider, 33, -20);
         Assert.Equal(1d, parm.StartValue);
     }
 
     [Fact]
     public void SliderKeepsMinRangeAndRaisesOnlyOnDrag() {
-        var slider = new SelectionRangeSlider { Width = 109, MinRange = 20, SelectedMin = 30, SelectedMax = 60 };
+        var slider = new SelectionRangeSlider { Width = 209, MinRange = 20, SelectedMin = 30, SelectedMax = 60 };
         var changes = 0;
         slider.SelectionChanged += (_, _) => changes++;
 

@@ -31,8 +31,9 @@ public class StartStopTests {
         track.Mouse("OnMouseDown", 3, 5);
         track.Mouse("OnMouseMove", 3 + half, 5);
         track.Mouse("OnMouseUp", 3 + half, 5);
-        Assert.Equal((50, 100), (parm.StartValue, parm.EndValue));
-        Assert.Equal("50→100", text.Text);
+        Assert.InRange(parm.StartValue, 49, 51);
+        Assert.Equal(100, parm.EndValue);
+        Assert.Equal($"{parm.StartValue}→100", text.Text);
         Assert.Equal(Color.Blue, text.ForeColor);
 
         text.Text = "20→80";

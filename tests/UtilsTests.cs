@@ -23,6 +23,7 @@ public class UtilsTests {
         var editors = Assert.IsAssignableFrom<ParmBase[]>(panel.Tag);
         Assert.Equal(parms.Length, editors.Length);
         var box = panel.Controls.OfType<CheckBox>().Single();
+        Assert.True(panel.Controls.OfType<NumericUpDown>().Single().Top > box.Bottom);
         box.Checked = true;
         Assert.True(check.Value);
 
