@@ -16,10 +16,9 @@ public class FileEditorTests {
 
     [Fact]
     public void MovieFileStoresOnlyAFileThatFrameGrabberAccepts() {
-        var movie = Path.GetTempFileName();
-        var notMovie = Path.GetTempFileName();
-        File.WriteAllText(movie, "RIFF\0\0\0\0AVI LIST");
-        File.WriteAllText(notMovie, "plain text, not a movie");
+        using var folder = new TempFolder();
+        var movie = folder.Write("movie.avi", "RIFF\0\0\0\0AVI LIST");
+        var notMovie = folder.Write("not-a-movie.avi", "plain text, not a movie");
         var parm = new ParmMovieFile("Movie", "");
         var panel = Helpers.CreatePanel(parm);
         var button = panel.One<Button>();
@@ -39,12 +38,14 @@ public class FileEditorTests {
 
     [Fact]
     public void PictureFileStoresChosenFileOrEmbeddedPictureAndReleasesOnDispose() {
-        var picture = Path.GetTempFileName();
+        using var folder = new TempFolder();
+        // In a subfolder: the dialog shows the folder above, where it makes no thumbnail.
+        var picture = folder.Write("pictures/picture.png", "");
         var parm = new CountingPictureFile();
         var panel = Helpers.CreatePanel(parm);
         var buttons = panel.All<Button>().ToDictionary(button => button.Text);
 
-        Helpers.AnswerDialogs(buttons["Select Picture File..."].PerformClick, Helpers.ChooseFile(picture));
+        Helpers.AnswerDialogs(buttons["Select Picture File..."].PerformClick, Helpers.ChooseFile(picture, "pictures"));
         Assert.Equal(picture, parm.Value);
 
         Helpers.AnswerDialogs(buttons["Select Embedded Picture..."].PerformClick, form => {
