@@ -6,7 +6,7 @@ namespace ZenriVel.MotionEffectUI;
 /// </summary>
 public abstract class ParmBase {
     /// <summary>
-    /// Widens the combo to fit its longest item, and never narrows it.
+    /// Widens the combo's drop-down list to fit its longest item, and never below the combo's width.
     /// </summary>
     protected static void SetDropDownWidth(ComboBox effectCombo) {
         int maxWidth = effectCombo.Width;
@@ -21,7 +21,7 @@ public abstract class ParmBase {
         if (effectCombo.Items.Count > effectCombo.MaxDropDownItems) {
             maxWidth += SystemInformation.VerticalScrollBarWidth;
         }
-        effectCombo.Width = maxWidth;
+        effectCombo.DropDownWidth = maxWidth;
     }
 
     protected static void AddLabel(TableLayoutPanel tableLayoutPanel, string text) {

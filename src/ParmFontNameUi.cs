@@ -20,7 +20,7 @@ namespace ZenriVel.MotionEffectUI {
       Parm = parm;
       AddLabel(tableLayoutPanel, Parm.Label);
       txtValue = new ComboBox {
-        DropDownStyle = ComboBoxStyle.DropDownList
+        DropDownStyle = ComboBoxStyle.DropDownList, Enabled = Parm.IsEnabled
       };
       txtValue.Items.AddRange(FontList);
       SetDropDownWidth(txtValue);

@@ -14,7 +14,7 @@ namespace ZenriVel.MotionEffectUI {
     public ParmHtmlTextUI(TableLayoutPanel tableLayoutPanel, ParmHtmlText parm) {
       logger = Global.LogFactory.CreateLogger<ParmHtmlTextUI>();
       Parm = parm;
-      txtValue = new HtmlEditControl { Height = 120, Dock = DockStyle.Top };
+      txtValue = new HtmlEditControl { Height = 120, Dock = DockStyle.Top, Enabled = Parm.IsEnabled };
       tableLayoutPanel.Controls.Add(txtValue);
       tableLayoutPanel.SetColumnSpan(txtValue, 2);
 

@@ -27,7 +27,7 @@ namespace ZenriVel.MotionEffectUI
 		{
 			_parm = parm;
 			AddLabel(tableLayoutPanel, _parm.Label);
-			_sideControl = new SideControl();
+			_sideControl = new SideControl { Enabled = _parm.IsEnabled };
 			tableLayoutPanel.Controls.Add(_sideControl);
 			// The control is filled before any handler is attached, so this initial load never
 			// writes back to the parameter.

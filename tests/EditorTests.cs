@@ -72,8 +72,13 @@ public class EditorTests {
 
     [Fact]
     public void SidesFollowTheFourCheckBoxes() {
-        var parm = new ParmSides("Sides", true, false, false, false);
-        var boxes = Helpers.CreatePanel(parm).All<CheckBox>().ToDictionary(box => box.Text);
+        var parm = new ParmSides("Sides", true, false, false, false) { IsEnabled = false };
+        var panel = Helpers.CreatePanel(parm);
+        var boxes = panel.All<CheckBox>().ToDictionary(box => box.Text);
+
+        Assert.False(panel.One<SideControl>().Enabled);
+        parm.IsEnabled = true;
+        Assert.True(panel.One<SideControl>().Enabled);
 
         Assert.True(boxes["Left"].Checked);
         boxes["Bottom"].Checked = true;
