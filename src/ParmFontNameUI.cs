@@ -14,35 +14,35 @@ namespace ZenriVel.MotionEffectUI {
       .Where(f => f.IsStyleAvailable(FontStyle.Regular)).Select(font => font.Name).OfType<object>().ToArray();
 
     private readonly ParmFontName Parm;
-    private readonly ComboBox txtValue;
+    private readonly ComboBox comboBox;
 
     public ParmFontNameUI(TableLayoutPanel tableLayoutPanel, ParmFontName parm) {
       Parm = parm;
       AddLabel(tableLayoutPanel, Parm.Label);
-      txtValue = new ComboBox {
+      comboBox = new ComboBox {
         DropDownStyle = ComboBoxStyle.DropDownList, Enabled = Parm.IsEnabled
       };
-      txtValue.Items.AddRange(FontList);
-      SetDropDownWidth(txtValue);
-      tableLayoutPanel.Controls.Add(txtValue);
+      comboBox.Items.AddRange(FontList);
+      SetDropDownWidth(comboBox);
+      tableLayoutPanel.Controls.Add(comboBox);
       // Runs before the handlers attach, so the initial selection does not write the value back to
       // the parameter.
       UpdateUI();
 
-      txtValue.SelectedValueChanged += OnValueChanged;
+      comboBox.SelectedValueChanged += OnValueChanged;
       parm.ValueChanged             += UpdateEvent;
-      parm.IsEnabledChanged         += txtValue_EnabledChanged;
+      parm.IsEnabledChanged         += Parm_IsEnabledChanged;
     }
 
     public override void DisconnectEvents() {
-      txtValue.SelectedValueChanged -= OnValueChanged;
+      comboBox.SelectedValueChanged -= OnValueChanged;
       Parm.ValueChanged             -= UpdateEvent;
-      Parm.IsEnabledChanged         -= txtValue_EnabledChanged;
+      Parm.IsEnabledChanged         -= Parm_IsEnabledChanged;
     }
 
     private void UpdateUI() {
       // If Parm.Value is not in the list, the combo box keeps its current selection.
-      txtValue.SelectedItem = Parm.Value;
+      comboBox.SelectedItem = Parm.Value;
     }
 
     public void Dispose() {
@@ -53,18 +53,18 @@ namespace ZenriVel.MotionEffectUI {
     protected virtual void Dispose(bool disposing) {
       if (disposing) {
         DisconnectEvents();
-        txtValue.Dispose();
+        comboBox.Dispose();
       }
     }
 
     private void OnValueChanged(object sender, EventArgs e) {
       // SelectedItem is always a font name string from FontList here.
-      Parm.Value = txtValue.SelectedItem.ToString();
+      Parm.Value = comboBox.SelectedItem.ToString();
     }
 
-    private void txtValue_EnabledChanged(object sender, EventArgs e) {
+    private void Parm_IsEnabledChanged(object sender, EventArgs e) {
       // Reads the parameter's state rather than the event args, so it works for any sender.
-      txtValue.Enabled = Parm.IsEnabled;
+      comboBox.Enabled = Parm.IsEnabled;
     }
 
     private void UpdateEvent(object sender, EventArgs e) {

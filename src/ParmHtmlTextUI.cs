@@ -22,13 +22,13 @@ namespace ZenriVel.MotionEffectUI {
 
       txtValue.TextChanged  += OnValueChanged;
       parm.ValueChanged     += UpdateEvent;
-      parm.IsEnabledChanged += txtValue_EnabledChanged;
+      parm.IsEnabledChanged += Parm_IsEnabledChanged;
     }
 
     public override void DisconnectEvents() {
       txtValue.TextChanged  -= OnValueChanged;
       Parm.ValueChanged     -= UpdateEvent;
-      Parm.IsEnabledChanged -= txtValue_EnabledChanged;
+      Parm.IsEnabledChanged -= Parm_IsEnabledChanged;
     }
 
     private void UpdateUI() {
@@ -64,7 +64,7 @@ namespace ZenriVel.MotionEffectUI {
       Parm.ValueChanged += UpdateEvent;
     }
 
-    private void txtValue_EnabledChanged(object sender, EventArgs e) {
+    private void Parm_IsEnabledChanged(object sender, EventArgs e) {
       txtValue.Enabled = Parm.IsEnabled;
     }
 

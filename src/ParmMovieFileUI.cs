@@ -25,13 +25,13 @@ namespace ZenriVel.MotionEffectUI {
       btnMovie.Click    += btnMovie_Click;
       Parm.ValueChanged += UpdateEvent;
 
-      Parm.IsEnabledChanged += txtMovie_EnabledChanged;
+      Parm.IsEnabledChanged += Parm_IsEnabledChanged;
     }
 
     public override void DisconnectEvents() {
       btnMovie.Click        -= btnMovie_Click;
       Parm.ValueChanged     -= UpdateEvent;
-      Parm.IsEnabledChanged -= txtMovie_EnabledChanged;
+      Parm.IsEnabledChanged -= Parm_IsEnabledChanged;
     }
 
     private void UpdateUI() {
@@ -67,8 +67,8 @@ namespace ZenriVel.MotionEffectUI {
       }
     }
 
-    private void txtMovie_EnabledChanged(object sender, EventArgs e) {
-      // Both controls follow the parameter, not only the text box the handler is named for.
+    private void Parm_IsEnabledChanged(object sender, EventArgs e) {
+      // Both controls follow the parameter.
       btnMovie.Enabled = Parm.IsEnabled;
       txtMovie.Enabled = Parm.IsEnabled;
     }

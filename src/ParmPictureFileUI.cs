@@ -30,14 +30,14 @@ namespace ZenriVel.MotionEffectUI {
       btnPicture.Click          += btnPicture_Click;
       btnEmbeddedPicture.Click  += btnEmbeddedPicture_Click;
       Parm.ValueChanged         += UpdateEvent;
-      Parm.IsEnabledChanged     += txtPicture_EnabledChanged;
+      Parm.IsEnabledChanged     += Parm_IsEnabledChanged;
     }
 
     public override void DisconnectEvents() {
       btnPicture.Click            -= btnPicture_Click;
       btnEmbeddedPicture.Click    -= btnEmbeddedPicture_Click;
       Parm.ValueChanged           -= UpdateEvent;
-      Parm.IsEnabledChanged       -= txtPicture_EnabledChanged;
+      Parm.IsEnabledChanged       -= Parm_IsEnabledChanged;
     }
 
     private void UpdateUI() {
@@ -81,8 +81,8 @@ namespace ZenriVel.MotionEffectUI {
       }
     }
 
-    private void txtPicture_EnabledChanged(object sender, EventArgs e) {
-      // All three controls follow the parameter, not only the text box the handler is named for.
+    private void Parm_IsEnabledChanged(object sender, EventArgs e) {
+      // All three controls follow the parameter.
       btnPicture.Enabled         = Parm.IsEnabled;
       btnEmbeddedPicture.Enabled = Parm.IsEnabled;
       txtPicture.Enabled         = Parm.IsEnabled;

@@ -8,7 +8,7 @@ namespace ZenriVel.MotionEffectUI {
   public class ParmRangeUI : ParmBase, IDisposable {
     private readonly ParmRange Parm;
     private readonly SelectionRangeSlider slider;
-    private readonly Label txtValue;
+    private readonly Label lblValue;
 
     public ParmRangeUI(TableLayoutPanel tableLayoutPanel, ParmRange parm) {
       Parm = parm;
@@ -17,34 +17,34 @@ namespace ZenriVel.MotionEffectUI {
         Min = 0, Max = 100, MinRange = Parm.MinRange, Enabled = Parm.IsEnabled,
         Height = Convert.ToInt32(38 * FormUtils.GetScaleFactorDpi(tableLayoutPanel))
       };
-      txtValue = new Label {
+      lblValue = new Label {
         ForeColor = Color.Blue, Text = slider.ToString(), Margin = new Padding(8, 0, 0, 3), AutoSize = true
       };
       // Sets the slider before SelectionChanged is attached, so loading the value does not write
       // it back.
       UpdateUI();
       tableLayoutPanel.Controls.Add(slider);
-      tableLayoutPanel.Controls.Add(txtValue);
+      tableLayoutPanel.Controls.Add(lblValue);
       // The slider spans two rows.
       tableLayoutPanel.SetRowSpan(slider, 2);
       slider.Dock = DockStyle.Top;
       slider.SelectionChanged += OnRangeChanged;
       parm.ValueChanged += UpdateEvent;
 
-      parm.IsEnabledChanged += slider_EnabledChanged;
+      parm.IsEnabledChanged += Parm_IsEnabledChanged;
     }
 
     public override void DisconnectEvents() {
       slider.SelectionChanged -= OnRangeChanged;
       Parm.ValueChanged       -= UpdateEvent;
 
-      Parm.IsEnabledChanged -= slider_EnabledChanged;
+      Parm.IsEnabledChanged -= Parm_IsEnabledChanged;
     }
 
     private void UpdateUI() {
       slider.SelectedMin = ToSliderValue(Parm.StartValue);
       slider.SelectedMax = ToSliderValue(Parm.EndValue);
-      SetTextBoxRange();
+      SetLabelRange();
     }
 
     public void Dispose() {
@@ -56,7 +56,7 @@ namespace ZenriVel.MotionEffectUI {
       if (disposing) {
         DisconnectEvents();
         slider.Dispose();
-        txtValue.Dispose();
+        lblValue.Dispose();
       }
     }
 
@@ -76,8 +76,8 @@ namespace ZenriVel.MotionEffectUI {
                                : Parm.Minimum + (e / 100) * Parm.Span);
     }
 
-    private void SetTextBoxRange() {
-      txtValue.Text = string.Format(Parm.FormatString, Parm.StartValue, Parm.EndValue);
+    private void SetLabelRange() {
+      lblValue.Text = string.Format(Parm.FormatString, Parm.StartValue, Parm.EndValue);
     }
 
     private void OnRangeChanged(object sender, EventArgs e) {
@@ -85,12 +85,12 @@ namespace ZenriVel.MotionEffectUI {
       var max = FromSliderValue(slider.SelectedMax);
       // Sends both ends together so the parameter can check the pair as a range.
       Parm.UpdateRange(min, max);
-      SetTextBoxRange();
+      SetLabelRange();
     }
 
-    private void slider_EnabledChanged(object sender, EventArgs e) {
+    private void Parm_IsEnabledChanged(object sender, EventArgs e) {
       slider.Enabled   = Parm.IsEnabled;
-      txtValue.Enabled = Parm.IsEnabled;
+      lblValue.Enabled = Parm.IsEnabled;
     }
 
     private void UpdateEvent(object sender, EventArgs e) {
