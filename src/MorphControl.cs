@@ -40,7 +40,7 @@ namespace ZenriVel.MotionEffectUI
             UpdateSpinners(morphPoints);
         }
 
-        private void UpdateSpinners(MorphPoints e)
+        private void UpdateSpinners(MorphPoints morphPoints)
         {
             // Each Value assignment raises ValueChanged. Without this flag, SpinnerValueChange
             // would reload the preview from half-written points and notify the host up to eight
@@ -48,17 +48,17 @@ namespace ZenriVel.MotionEffectUI
             // ArgumentOutOfRangeException before the flag is cleared, and later spinner edits are
             // then ignored.
             suspendEvents = true;
-            numPointAX.Value = e.Line1A.X;
-            numPointAY.Value = e.Line1A.Y;
+            numPointAX.Value = morphPoints.Line1A.X;
+            numPointAY.Value = morphPoints.Line1A.Y;
 
-            numPointBX.Value = e.Line1B.X;
-            numPointBY.Value = e.Line1B.Y;
+            numPointBX.Value = morphPoints.Line1B.X;
+            numPointBY.Value = morphPoints.Line1B.Y;
 
-            numPointCX.Value = e.Line2C.X;
-            numPointCY.Value = e.Line2C.Y;
+            numPointCX.Value = morphPoints.Line2C.X;
+            numPointCY.Value = morphPoints.Line2C.Y;
 
-            numPointDX.Value = e.Line2D.X;
-            numPointDY.Value = e.Line2D.Y;   
+            numPointDX.Value = morphPoints.Line2D.X;
+            numPointDY.Value = morphPoints.Line2D.Y;   
             suspendEvents = false;
         }
 

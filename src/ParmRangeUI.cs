@@ -60,20 +60,20 @@ namespace ZenriVel.MotionEffectUI {
       }
     }
 
-    private int ToSliderValue(double e) {
+    private int ToSliderValue(double value) {
       // Maps the value to a percent of Span, in log space when LogScale is set. Linear example:
       // Minimum 0, Span 200, value 50 gives 25.
       return Convert.ToInt32(Parm.LogScale
-                               ? (Math.Log(e) - Parm.LogMin) / Parm.Span * 100
-                               : (e - Parm.Minimum) / Parm.Span * 100);
+                               ? (Math.Log(value) - Parm.LogMin) / Parm.Span * 100
+                               : (value - Parm.Minimum) / Parm.Span * 100);
     }
 
-    private int FromSliderValue(double e) {
-      // Inverse of ToSliderValue. In log mode it returns e raised to (LogMin + p/100 × Span). The
-      // result is rounded to a whole number, so fractional parameter values are lost.
+    private int FromSliderValue(double percent) {
+      // Inverse of ToSliderValue. In log mode it returns e raised to (LogMin + percent/100 × Span).
+      // The result is rounded to a whole number, so fractional parameter values are lost.
       return Convert.ToInt32(Parm.LogScale
-                               ? Math.Pow(Math.E, Parm.LogMin + (e / 100) * Parm.Span)
-                               : Parm.Minimum + (e / 100) * Parm.Span);
+                               ? Math.Pow(Math.E, Parm.LogMin + (percent / 100) * Parm.Span)
+                               : Parm.Minimum + (percent / 100) * Parm.Span);
     }
 
     private void SetLabelRange() {

@@ -75,7 +75,7 @@ namespace ZenriVel.MotionEffectUI
 			{
 				AddLabel(tableLayoutPanel, String.Empty);
 
-				var p = new TableLayoutPanel
+				var presetPanel = new TableLayoutPanel
 									{
 										ColumnCount = parm.Presets.Length,
 										Dock = DockStyle.Top,
@@ -83,7 +83,7 @@ namespace ZenriVel.MotionEffectUI
 									};
 				foreach (var preset in parm.Presets)
 				{
-					var pb = new Button
+					var presetButton = new Button
 								 {
 									 Text = preset.Label,
 									 TextAlign = System.Drawing.ContentAlignment.MiddleCenter,
@@ -92,12 +92,12 @@ namespace ZenriVel.MotionEffectUI
 									 AutoSize = true,
 									 AutoSizeMode = AutoSizeMode.GrowAndShrink
 								 };
-					pb.Click += PresetButton_Click;
+					presetButton.Click += PresetButton_Click;
 
-					_presetButtons.Add(pb);
-					p.Controls.Add(pb);
+					_presetButtons.Add(presetButton);
+					presetPanel.Controls.Add(presetButton);
 				}
-				tableLayoutPanel.Controls.Add(p);
+				tableLayoutPanel.Controls.Add(presetPanel);
 			}
 
 			_sliderControl.Dock = DockStyle.Top;
@@ -229,9 +229,9 @@ namespace ZenriVel.MotionEffectUI
 		/// <summary>
 		/// Both limits are inclusive.
 		/// </summary>
-		private bool IsValueValid(int e)
+		private bool IsValueValid(int value)
 		{
-			return e >= _parm.Minimum && e <= _parm.Maximum;
+			return value >= _parm.Minimum && value <= _parm.Maximum;
 		}
 
 		#endregion
@@ -275,9 +275,9 @@ namespace ZenriVel.MotionEffectUI
 				_textBox.KeyPress -= _textBox_KeyPress;
 			}
 
-			foreach (var p in _presetButtons)
+			foreach (var presetButton in _presetButtons)
 			{
-				p.Click -= PresetButton_Click;
+				presetButton.Click -= PresetButton_Click;
 			}
 		}
 
@@ -357,9 +357,9 @@ namespace ZenriVel.MotionEffectUI
 				_textBox.Enabled = _parm.IsEnabled;
 			}
 
-			foreach (var preset in _presetButtons)
+			foreach (var presetButton in _presetButtons)
 			{
-				preset.Enabled = _parm.IsEnabled;
+				presetButton.Enabled = _parm.IsEnabled;
 			}
 		}
 

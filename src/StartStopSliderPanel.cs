@@ -10,7 +10,7 @@ namespace ZenriVel.MotionEffectUI
     [Obfuscation(Exclude = false, Feature = "preset(maximum)")]
     public sealed class StartStopSliderPanel : Panel
     {
-        private int _height;
+        private int _trackThickness;
         private bool _dragEnd;
         private bool _dragStart;
         private int _endPixel;
@@ -283,11 +283,11 @@ namespace ZenriVel.MotionEffectUI
             var rem = Height % 2;
             // The track is 4 pixels thick, or 5 when Height is odd, so it stays centred. The early
             // return above means the branch for a height below 10 never runs.
-            _height = Height >= 10 ? 4 + rem : rem;
+            _trackThickness = Height >= 10 ? 4 + rem : rem;
             // With Height 20 the track is 4 pixels thick and _trackPos is (20 - 4) / 2 - 1 = 7.
             // The start thumb fills the band above the track and the end thumb fills the band
             // below it.
-            _trackPos = ( Height - _height ) / 2 - 1;
+            _trackPos = ( Height - _trackThickness ) / 2 - 1;
 
             var pixelEnd = EndPosition;
             var pixelStart = StartPosition;
@@ -296,9 +296,9 @@ namespace ZenriVel.MotionEffectUI
 
             g.FillRectangle(
                 Enabled ? Brushes.LightSlateGray : Brushes.LightGray,
-                _halfThumbWidth, _trackPos + 1, DraggableWidth, _height);
+                _halfThumbWidth, _trackPos + 1, DraggableWidth, _trackThickness);
 
-            var rc = new Rectangle(0, _trackPos + _height + 2, Width, _trackPos);
+            var rc = new Rectangle(0, _trackPos + _trackThickness + 2, Width, _trackPos);
             if ( !string.IsNullOrEmpty(StartLabel) )
             {
                 g.DrawString(StartLabel, Font, Enabled ? SystemBrushes.WindowText : SystemBrushes.GrayText, rc);
@@ -325,11 +325,11 @@ namespace ZenriVel.MotionEffectUI
 
             if ( _dragEnd )
             {
-                g.DrawRectangle(Pens.Red, pixelEnd, _trackPos + _height + 3, ThumbWidth - 1, _trackPos - 2);
+                g.DrawRectangle(Pens.Red, pixelEnd, _trackPos + _trackThickness + 3, ThumbWidth - 1, _trackPos - 2);
             }
             else
             {
-                g.FillRectangle(Enabled ? Brushes.Red : Brushes.LightGray, pixelEnd, _trackPos + _height + 3,
+                g.FillRectangle(Enabled ? Brushes.Red : Brushes.LightGray, pixelEnd, _trackPos + _trackThickness + 3,
                     ThumbWidth, _trackPos - 1);
             }
 
@@ -348,9 +348,9 @@ namespace ZenriVel.MotionEffectUI
                 // whether start is before or after end.
                 var start = Math.Min(pixelStart, pixelEnd) + _halfThumbWidth;
                 var span = Math.Abs(pixelEnd - pixelStart) + 1;
-                g.FillRectangle(Brushes.Blue, start, _trackPos + 1, span, _height);
+                g.FillRectangle(Brushes.Blue, start, _trackPos + 1, span, _trackThickness);
                 g.DrawLine(Pens.Green, pixelStart + _halfThumbWidth, _trackPos - 1, pixelStart + _halfThumbWidth, _trackPos + 1);
-                g.DrawLine(Pens.Red, pixelEnd + _halfThumbWidth, _trackPos + _height, pixelEnd + _halfThumbWidth, _trackPos + _height + 2);
+                g.DrawLine(Pens.Red, pixelEnd + _halfThumbWidth, _trackPos + _trackThickness, pixelEnd + _halfThumbWidth, _trackPos + _trackThickness + 2);
             }
         }
 
@@ -380,18 +380,18 @@ namespace ZenriVel.MotionEffectUI
             ValueChanged?.Invoke(this, EventArgs.Empty);
         }
 
-        private bool IsInEndThumb(Point e)
+        private bool IsInEndThumb(Point point)
         {
             var end = EndPosition;
-            return end <= e.X && e.X <= end + ThumbWidth && e.Y > _trackPos + _height;
+            return end <= point.X && point.X <= end + ThumbWidth && point.Y > _trackPos + _trackThickness;
         }
 
-        private bool IsInStartThumb(Point e)
+        private bool IsInStartThumb(Point point)
         {
             var start = StartPosition;
             // The start thumb is hit only above the track, and the end thumb only below it. This
             // is how the two thumbs stay separate when they share the same X.
-            return start <= e.X && e.X <= start + ThumbWidth && e.Y < _trackPos;
+            return start <= point.X && point.X <= start + ThumbWidth && point.Y < _trackPos;
         }
     }
 }
