@@ -50,9 +50,9 @@ namespace ZenriVel.MotionEffectUI
             _numberBox1.Minimum = _numberBox2.Minimum = _slider.Minimum;
             _numberBox1.Maximum = _numberBox2.Maximum = _slider.Maximum;
 
-            _slider.GetValues( out var initValue1, out var initValue2);
-            _numberBox1.Value = initValue1;
-            _numberBox2.Value = initValue2;
+            _slider.GetValues( out var initialStart, out var initialEnd);
+            _numberBox1.Value = initialStart;
+            _numberBox2.Value = initialEnd;
             // Handlers are attached only after the initial values are set, so loading the dialog
             // does not write back to the slider.
             _numberBox1.ValueChanged += NumberBox_ValueChanged;
@@ -60,7 +60,7 @@ namespace ZenriVel.MotionEffectUI
             // This is a private parameter used only to compute the preview curve. It uses the
             // slider's range so the preview scales to the same limits.
             _startStopParm = new(string.Empty, _slider.Minimum, _slider.Maximum, "", "", null, true);
-            _startStopParm.Update(slider.Mode, initValue1, initValue2, slider.TransitionPoint, slider.OscillationFrequency);
+            _startStopParm.Update(slider.Mode, initialStart, initialEnd, slider.TransitionPoint, slider.OscillationFrequency);
             // In Solid mode the second box is disabled and never gets a handler.
             // NumberBox_ValueChanged copies the first value into it instead.
             if (slider.Mode == Sequence.MotionEffects.IntRangeMode.Solid)
@@ -75,8 +75,7 @@ namespace ZenriVel.MotionEffectUI
             // Maps TransitionPoint to a combo index from 0 to 9. Convert.ToInt32 rounds half to
             // even, so 0.35 gives 3.5, then 4, then index 3. Values at or below 0.1 and at or
             // above 1.0 clamp to the first or last entry.
-            var controlIndex = System.Math.Clamp(System.Convert.ToInt32(slider.TransitionPoint*10), 1, 10) - 1;
-            _comboBox1.SelectedIndex = controlIndex;
+            _comboBox1.SelectedIndex = System.Math.Clamp(System.Convert.ToInt32(slider.TransitionPoint*10), 1, 10) - 1;
 
             _comboBox2.SelectedIndex = FindFrequencyIndex(_slider.OscillationFrequency);
 
@@ -135,7 +134,7 @@ namespace ZenriVel.MotionEffectUI
                 // curve is centred on the midpoint of the two values.
                 var amp = System.Convert.ToDouble(_startStopParm.EndValue-_startStopParm.StartValue)*height / range / 2;
                 var avg = (_startStopParm.StartValue + _startStopParm.EndValue) / 2.0;
-                var center = bottom - (avg - _startStopParm.Minimum) * (double)height / range;
+                var center = bottom - (avg - _startStopParm.Minimum) * height / range;
                 
                 for (var x = 0; x < width; ++x)
                 {
@@ -156,11 +155,10 @@ namespace ZenriVel.MotionEffectUI
                 {
                     _renderParms.AbsoluteTick = x;
                     var yVal = _startStopParm.GetValue(_renderParms);
-                    var xLocI = System.Convert.ToInt32(xLoc);
                     // Y is inverted so the minimum sits on the bottom pixel row and the maximum on
                     // row 0.
                     var yLoc = bottom - (yVal-_startStopParm.Minimum) * bottom / range;
-                    linePoints.Add(new(xLocI, yLoc));
+                    linePoints.Add(new(System.Convert.ToInt32(xLoc), yLoc));
                     xLoc += xInc;
                 }
             }
@@ -173,18 +171,17 @@ namespace ZenriVel.MotionEffectUI
         /// </summary>
         private void UpdateStartStopParm()
         {
-            _slider.GetValues(out var value1, out var value2);
-            _startStopParm.Update(value1, value2, _slider.TransitionPoint, _slider.OscillationFrequency);
+            _slider.GetValues(out var start, out var end);
+            _startStopParm.Update(start, end, _slider.TransitionPoint, _slider.OscillationFrequency);
             
         }
         private void NumberBox_ValueChanged(object sender, System.EventArgs e)
         {
-            var value1 = (int) _numberBox1.Value;
             // A disabled second box mirrors the first, so Solid always passes equal start and end
             // values.
             if (!_numberBox2.Enabled)
                 _numberBox2.Value = _numberBox1.Value;
-            _slider.SetValues(value1, (int)_numberBox2.Value);
+            _slider.SetValues((int)_numberBox1.Value, (int)_numberBox2.Value);
             UpdateStartStopParm();
             _doubleBufferedPanel1.Invalidate();
         }
