@@ -62,7 +62,7 @@ namespace ZenriVel.MotionEffectUI
             suspendEvents = false;
         }
 
-        private void SelectionPointControl_UpdateData(object? sender, MorphPoints e)
+        private void SelectionPointControl_MorphPointsChanged(object? sender, MorphPoints e)
         {
             // The preview already holds these points, so only the spinners need syncing before a
             // single notification.
@@ -147,22 +147,19 @@ namespace ZenriVel.MotionEffectUI
         private void reverseDirectionToolStripMenuItem_Click( object? sender, EventArgs e )
         {
             // Swaps the two lines so the morph runs from line 2 back to line 1.
-            var change = new MorphPoints(PointC,PointD,PointA,PointB);
-            UpdatePoints( change );
+            UpdatePoints( new MorphPoints(PointC,PointD,PointA,PointB) );
         }
 
         private void reverseXtoolStripMenuItem_Click( object? sender, EventArgs e )
         {
             // Swaps B and C, pairing A with C as line 1 and B with D as line 2.
-            var change = new MorphPoints(PointA,PointC,PointB,PointD);
-            UpdatePoints( change );
+            UpdatePoints( new MorphPoints(PointA,PointC,PointB,PointD) );
         }
 
         private void collapseTo1sttoolStripMenuItem_Click( object? sender, EventArgs e )
         {
             // Line 1 becomes the single point A, while line 2 is kept.
-            var change = new MorphPoints(PointA,PointA,PointC,PointD);
-            UpdatePoints( change );
+            UpdatePoints( new MorphPoints(PointA,PointA,PointC,PointD) );
         }
 
         private void expandVerticaltoolStripMenuItem_Click( object? sender, EventArgs e )
@@ -190,8 +187,7 @@ namespace ZenriVel.MotionEffectUI
         private void collapseTo3rdToolStripMenuItem_Click( object? sender, EventArgs e )
         {
             // Line 2 becomes the single point C, while line 1 is kept.
-            var change = new MorphPoints(PointA,PointB,PointC,PointC);
-            UpdatePoints( change );
+            UpdatePoints( new MorphPoints(PointA,PointB,PointC,PointC) );
         }
 
         private void collapseVerticalToolStripMenuItem_Click( object? sender, EventArgs e )
@@ -330,7 +326,7 @@ namespace ZenriVel.MotionEffectUI
             selectionPointControl.Size = new Size(150, 150);
             selectionPointControl.Line2Color = Color.LimeGreen;
             selectionPointControl.TabIndex = 0;
-            selectionPointControl.MorphPointsChanged += SelectionPointControl_UpdateData;
+            selectionPointControl.MorphPointsChanged += SelectionPointControl_MorphPointsChanged;
             // 
             // contextMenuStrip1
             // 

@@ -105,32 +105,26 @@ namespace ZenriVel.MotionEffectUI {
             // When both ends coincide, one combined label is drawn and its hit area moves both
             // points together, so a zero-length line can be grabbed and stretched again.
             if (points[0] == points[1]) {
-                RectangleF bounds = DrawLabel(paintEventArgs.Graphics, "A&B", font, points[0], Line1Color);
-                hitAreas.Add(new(bounds, 0, 1));
+                hitAreas.Add(new(DrawLabel(paintEventArgs.Graphics, "A&B", font, points[0], Line1Color), 0, 1));
             } else {
-                using Pen pen2 = new Pen(Line1Color, 5f);
-                paintEventArgs.Graphics.DrawLine(pen2, points[0], points[1]);
-                RectangleF bounds1 = DrawLabel(paintEventArgs.Graphics, "A", font, points[0], Line1Color);
-                hitAreas.Add(new(bounds1, 0));
-                RectangleF bounds2 = DrawLabel(paintEventArgs.Graphics, "B", font, points[1], Line1Color);
-                hitAreas.Add(new(bounds2, 1));
+                using Pen line1Pen = new Pen(Line1Color, 5f);
+                paintEventArgs.Graphics.DrawLine(line1Pen, points[0], points[1]);
+                hitAreas.Add(new(DrawLabel(paintEventArgs.Graphics, "A", font, points[0], Line1Color), 0));
+                hitAreas.Add(new(DrawLabel(paintEventArgs.Graphics, "B", font, points[1], Line1Color), 1));
             }
             if (points[2] == points[3]) {
-                RectangleF bounds3 = DrawLabel(paintEventArgs.Graphics, "D&E", font, points[2], Line2Color);
-                hitAreas.Add(new(bounds3, 2, 3));
+                hitAreas.Add(new(DrawLabel(paintEventArgs.Graphics, "D&E", font, points[2], Line2Color), 2, 3));
             } else {
-                using Pen pen3 = new Pen(Line2Color, 5f);
-                paintEventArgs.Graphics.DrawLine(pen3, points[2], points[3]);
-                RectangleF bounds4 = DrawLabel(paintEventArgs.Graphics, "D", font, points[2], Line2Color);
-                hitAreas.Add(new(bounds4, 2));
-                RectangleF bounds5 = DrawLabel(paintEventArgs.Graphics, "E", font, points[3], Line2Color);
-                hitAreas.Add(new(bounds5, 3));
+                using Pen line2Pen = new Pen(Line2Color, 5f);
+                paintEventArgs.Graphics.DrawLine(line2Pen, points[2], points[3]);
+                hitAreas.Add(new(DrawLabel(paintEventArgs.Graphics, "D", font, points[2], Line2Color), 2));
+                hitAreas.Add(new(DrawLabel(paintEventArgs.Graphics, "E", font, points[3], Line2Color), 3));
             }
         }
 
         protected override void OnMouseMove(MouseEventArgs mouseEventArgs) {
             base.OnMouseMove(mouseEventArgs);
-            (bool hovering, HitArea details, int actualX, int actualY) = HitTest(mouseEventArgs.Location);
+            (bool hovering, _, int actualX, int actualY) = HitTest(mouseEventArgs.Location);
             switch (dragMode) {
                 case DragMode.DrawingLine1:
                     points[1] = new Point(actualX, actualY);
@@ -167,7 +161,6 @@ namespace ZenriVel.MotionEffectUI {
             dragTarget = details;
             if (hovering) {
                 dragMode = DragMode.DraggingHandle;
-                dragTarget = details;
                 Cursor = Cursors.Hand;
             } else if (ModifierKeys == Keys.None) {
                 dragMode = DragMode.DrawingLine1;
