@@ -55,8 +55,7 @@ namespace ZenriVel.MotionEffectUI {
     private void OnValueChanged(object sender, EventArgs e) {
       Parm.ValueChanged -= UpdateEvent;
       try {
-        var rtf = txtValue.HTML;
-        Parm.Value = rtf;
+        Parm.Value = txtValue.HTML;
       } catch (Exception ex) {
         logger.LogError(ex.ToString());
       }

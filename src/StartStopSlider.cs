@@ -136,15 +136,13 @@ public class StartStopSlider : UserControl
         // end value.
         GetValues(out int start, out int end);
 
-        string text = _mode switch
+        return _mode switch
         {
             IntRangeMode.Static => start.ToString(System.Globalization.CultureInfo.InvariantCulture),
             IntRangeMode.Saw => start + "→" + end + "→" + start,
             IntRangeMode.Sine => start + "→" + end + "→" + start,
             _ => start + "→" + end,
         };
-
-        return text;
     }
 
     public void Update(ParmStartStop range)
