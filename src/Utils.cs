@@ -34,79 +34,77 @@ namespace ZenriVel.MotionEffectUI
             // counted.
             foreach ( var p in parms )
             {
-#pragma warning disable IDE0038
-                if ( p is ParmBool )
+                if ( p is ParmBool parmBool )
                 {
-                    list.Add(new ParmBoolUI(panel, (ParmBool)p));
+                    list.Add(new ParmBoolUI(panel, parmBool));
                     continue;
                 }
 
-                if ( p is ParmDecimal )
+                if ( p is ParmDecimal parmDecimal )
                 {
-                    list.Add(new ParmDecimalUI(panel, (ParmDecimal)p));
+                    list.Add(new ParmDecimalUI(panel, parmDecimal));
                     continue;
                 }
 
-                if ( p is IParmEnum )
+                if ( p is IParmEnum parmEnum )
                 {
-                    list.Add(new ParmEnumUI(panel, (IParmEnum)p));
+                    list.Add(new ParmEnumUI(panel, parmEnum));
                     continue;
                 }
 
-                if ( p is ParmFontName )
+                if ( p is ParmFontName parmFontName )
                 {
-                    list.Add(new ParmFontNameUI(panel, (ParmFontName)p));
+                    list.Add(new ParmFontNameUI(panel, parmFontName));
                     continue;
                 }
 
-                if ( p is ParmHtmlText )
+                if ( p is ParmHtmlText parmHtmlText )
                 {
-                    list.Add(new ParmHtmlTextUI(panel, (ParmHtmlText)p));
+                    list.Add(new ParmHtmlTextUI(panel, parmHtmlText));
                     continue;
                 }
 
-                if ( p is ParmMovieFile )
+                if ( p is ParmMovieFile parmMovieFile )
                 {
-                    list.Add(new ParmMovieFileUI(panel, (ParmMovieFile)p));
+                    list.Add(new ParmMovieFileUI(panel, parmMovieFile));
                     continue;
                 }
 
-                if ( p is ParmPictureFile )
+                if ( p is ParmPictureFile parmPictureFile )
                 {
-                    list.Add(new ParmPictureFileUI(panel, (ParmPictureFile)p));
+                    list.Add(new ParmPictureFileUI(panel, parmPictureFile));
                     continue;
                 }
 
-                if ( p is ParmRange )
+                if ( p is ParmRange parmRange )
                 {
-                    list.Add(new ParmRangeUI(panel, (ParmRange)p));
+                    list.Add(new ParmRangeUI(panel, parmRange));
                     continue;
                 }
 
-                if ( p is ParmSides )
+                if ( p is ParmSides parmSides )
                 {
-                    list.Add(new ParmSidesUI(panel, (ParmSides)p));
+                    list.Add(new ParmSidesUI(panel, parmSides));
                     continue;
                 }
 
-                if ( p is ParmStartStop )
+                if ( p is ParmStartStop parmStartStop )
                 {
-                    list.Add(new ParmStartStopUI(panel, (ParmStartStop)p));
+                    list.Add(new ParmStartStopUI(panel, parmStartStop));
                     continue;
                 }
 
-                if ( p is ParmStringArray )
+                if ( p is ParmStringArray parmStringArray )
                 {
-                    list.Add(new ParmStringArrayUI(panel, (ParmStringArray)p));
+                    list.Add(new ParmStringArrayUI(panel, parmStringArray));
                     continue;
                 }
 
-                if ( p is ParmMorphPoints )
+                if ( p is ParmMorphPoints parmMorphPoints )
                 {
-                    list.Add(new ParmMorphPointsUI(panel, (ParmMorphPoints)p));
+                    list.Add(new ParmMorphPointsUI(panel, parmMorphPoints));
                     continue;
                 }
-#pragma warning restore IDE0038
             }
             panel.ResumeLayout();
 
