@@ -28,7 +28,6 @@ namespace ZenriVel.MotionEffectUI {
         private Matrix? inverseTransform;
         private DragMode dragMode;
         private HitArea dragTarget;
-        private EventHandler<MorphPoints>? morphPointsChanged;
         private Color line1Color;
         private Color line2Color;
 
@@ -44,10 +43,7 @@ namespace ZenriVel.MotionEffectUI {
             BorderStyle = BorderStyle.FixedSingle;
         }
 
-        public event EventHandler<MorphPoints>? MorphPointsChanged {
-            add => morphPointsChanged += value;
-            remove => morphPointsChanged -= value;
-        }
+        public event EventHandler<MorphPoints>? MorphPointsChanged;
 
         public Color Line1Color { get => line1Color; set => line1Color = value; }
         public Color Line2Color { get => line2Color; set => line2Color = value; }
@@ -79,7 +75,7 @@ namespace ZenriVel.MotionEffectUI {
         }
 
         private void RaiseMorphPointsChanged() {
-            morphPointsChanged?.Invoke(this, MorphPoints);
+            MorphPointsChanged?.Invoke(this, MorphPoints);
         }
 
         protected override void OnPaint(PaintEventArgs paintEventArgs) {

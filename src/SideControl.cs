@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using ZenriVel.Sequence.MotionEffects;
 
@@ -11,7 +10,6 @@ namespace ZenriVel.MotionEffectUI;
 public sealed partial class SideControl : UserControl
 {
     private bool userEvents;
-    private EventHandler? sideChanged;
 
     public SideControl()
     {
@@ -22,35 +20,7 @@ public sealed partial class SideControl : UserControl
     }
 
 
-    /// <summary>
-    /// Lock-free add and remove: retries CompareExchange until no other thread replaced the
-    /// delegate between reading and writing it.
-    /// </summary>
-    public event EventHandler SideChanged
-    {
-        add
-        {
-            var currentEvent = sideChanged;
-            var observed = currentEvent;
-            do
-            {
-                currentEvent = observed;
-                var wantedEvent = Delegate.Combine(currentEvent, value) as EventHandler;
-                observed = Interlocked.CompareExchange(ref sideChanged, wantedEvent, currentEvent);
-            } while (observed != currentEvent);
-        }
-        remove
-        {
-            var currentEvent = sideChanged;
-            var observed = currentEvent;
-            do
-            {
-                currentEvent = observed;
-                var wantedEvent = Delegate.Remove(currentEvent, value) as EventHandler;
-                observed = Interlocked.CompareExchange(ref sideChanged, wantedEvent, currentEvent);
-            } while (observed != currentEvent);
-        }
-    }
+    public event EventHandler? SideChanged;
 
     public void UpdateControl(ParmSides sides)
     {
@@ -96,7 +66,7 @@ public sealed partial class SideControl : UserControl
     private void OnSideChanged(EventArgs e)
     {
         // A null delegate means no subscribers, so nothing is raised.
-        sideChanged?.Invoke(this, e);
+        SideChanged?.Invoke(this, e);
     }
 
     private void CheckChanged()
