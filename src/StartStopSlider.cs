@@ -3,8 +3,6 @@
 using System.ComponentModel;
 using ZenriVel.MotionEffectUI.Properties;
 using ZenriVel.Sequence.MotionEffects;
-using static System.Windows.Forms.AnchorStyles;
-using static System.Windows.Forms.DockStyle;
 
 namespace ZenriVel.MotionEffectUI;
 
