@@ -280,10 +280,8 @@ namespace ZenriVel.MotionEffectUI
                 return;
             }
 
-            var rem = Height % 2;
-            // The track is 4 pixels thick, or 5 when Height is odd, so it stays centred. The early
-            // return above means the branch for a height below 10 never runs.
-            _trackThickness = Height >= 10 ? 4 + rem : rem;
+            // The track is 4 pixels thick, or 5 when Height is odd, so it stays centred.
+            _trackThickness = 4 + Height % 2;
             // With Height 20 the track is 4 pixels thick and _trackPos is (20 - 4) / 2 - 1 = 7.
             // The start thumb fills the band above the track and the end thumb fills the band
             // below it.
