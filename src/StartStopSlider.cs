@@ -18,7 +18,7 @@ public class StartStopSlider : UserControl
         Maximum = 100;
         // Set through the property so it goes through the 0..1 clamp.
         TransitionPoint = 1d;
-        OscillationFrequency = 2d;
+        OscillationFrequency = ParmStartStopUI.DefaultFrequency;
 
         InitializeComponent();
 
