@@ -37,12 +37,7 @@ namespace ZenriVel.MotionEffectUI {
       morph.UpdateParm  -= Morph_UpdateParm;
     }
 
-    /// <summary>
-    /// DisconnectEvents runs twice on this path; removing a handler that is no longer attached has
-    /// no effect.
-    /// </summary>
     public void Dispose() {
-      DisconnectEvents();
       Dispose(true);
       GC.SuppressFinalize(this);
     }
