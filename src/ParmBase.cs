@@ -25,8 +25,7 @@ public abstract class ParmBase {
     }
 
     protected static void AddLabel(TableLayoutPanel tableLayoutPanel, string text) {
-        Label ParameterLabel = new Label { Text = text, AutoSize = true, TextAlign = ContentAlignment.MiddleLeft, Margin = new Padding(1, 5, 3, 2) };
-        tableLayoutPanel.Controls.Add(ParameterLabel);
+        tableLayoutPanel.Controls.Add(new Label { Text = text, AutoSize = true, TextAlign = ContentAlignment.MiddleLeft, Margin = new Padding(1, 5, 3, 2) });
     }
 
     public abstract void DisconnectEvents();
